@@ -1,4 +1,3 @@
-using DevExpress.Utils;
 using Welnevel.Ted.Common.Models.Base;
 
 namespace Welnevel.Ted.Common.Models

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Linq.Expressions;
-using DevExpress.Utils;
 using Welnevel.Ted.Common.Models.Base;
 using Welnevel.Ted.Common.Models;
 

@@ -1,5 +1,3 @@
-using Welnevel.Sde.Model.Enums;
-
 namespace Welnevel.Ted.Common.Enums
 {
     /// <summary>

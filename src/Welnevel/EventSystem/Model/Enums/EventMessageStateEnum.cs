@@ -1,0 +1,9 @@
+namespace Welnevel.EventSystem.Model.Enums
+{
+    /// <summary>
+    /// Processing state of an event message.
+    /// </summary>
+    public enum EventMessageStateEnum
+    {
+    }
+}

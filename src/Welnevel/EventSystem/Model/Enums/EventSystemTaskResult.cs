@@ -1,0 +1,9 @@
+namespace Welnevel.EventSystem.Model.Enums
+{
+    /// <summary>
+    /// Outcome of an event task.
+    /// </summary>
+    public enum EventSystemTaskResult
+    {
+    }
+}
