@@ -243,6 +243,7 @@ namespace Welnevel.Ted.Common.Models.Base
 
         [JsonIgnore, ValidationIgnore]
         public bool IsValidatable { get; set; }
+        [JsonIgnore]
         public Dictionary<string, ValidationResult> PropertyValidationResults
         {
             get
