@@ -189,14 +189,15 @@ namespace Welnevel.Ted.Common.Models.Base
             {
                 return _isDirtyFlagEnabled;
             }
-            // Enabling resets the dirty state. Setting true twice subscribes the handler twice, so
-            // DirtyChanged fires twice per change.
+            // Enabling resets the dirty state. Enabling again keeps a single handler, so
+            // DirtyChanged fires once per change.
             set
             {
                 _isDirtyFlagEnabled = value;
                 if (value)
                 {
                     _isDirty = false;
+                    DelayedPropertyChanged -= OnDelayedPropertyChanged;
                     DelayedPropertyChanged += OnDelayedPropertyChanged;
                 }
                 else

@@ -72,6 +72,12 @@ namespace Welnevel.Ted.Common.Tests
             Assert.True(organization.IsDirty);
             Assert.Equal(new[] { "Name" }, delayed);
             Assert.Equal(new[] { "Name" }, dirty);
+
+            organization.IsDirtyEnabled = true;
+            Assert.False(organization.IsDirty);
+            organization.ParentId = 4;
+            Assert.True(organization.IsDirty);
+            Assert.Equal(new[] { "Name", "ParentId" }, dirty);
         }
 
         [Fact]
