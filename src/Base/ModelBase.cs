@@ -209,10 +209,10 @@ namespace Welnevel.Ted.Common.Models.Base
         }
 
         /// <summary>
-        /// Without DirtyIgnore, setting IsDirty raises the Can* events and counts as a change; with
-        /// tracking on, setting IsDirty = false is therefore turned back to true.
+        /// DirtyIgnore keeps setting IsDirty from counting as a change, so IsDirty = false after a
+        /// save stays false while tracking is on.
         /// </summary>
-        [JsonIgnore, ValidationIgnore]
+        [JsonIgnore, ValidationIgnore, DirtyIgnore]
         public bool IsDirty
         {
             get

@@ -73,6 +73,10 @@ namespace Welnevel.Ted.Common.Tests
             Assert.Equal(new[] { "Name" }, delayed);
             Assert.Equal(new[] { "Name" }, dirty);
 
+            organization.IsDirty = false;
+            Assert.False(organization.IsDirty);
+            Assert.Equal(new[] { "Name" }, dirty);
+
             organization.IsDirtyEnabled = true;
             Assert.False(organization.IsDirty);
             organization.ParentId = 4;
