@@ -12,12 +12,6 @@ namespace Welnevel.Ted.Common.Models
 		public DocAuthorisedGeodesistDTO()
 		{
 			Documents = new ObservableCollection<DocDocumentDTO>();
-			// Adding or removing documents changes the count, so its change is raised too;
-			// swapping in a new collection through the setter does not attach this handler.
-			Documents.CollectionChanged += (sender, args) =>
-			{
-				RaisePropertyChanged(() => DocumentsCount);
-			};
 		}
 
 		#region Mapped properties 
@@ -108,14 +102,21 @@ namespace Welnevel.Ted.Common.Models
 
 		private ObservableCollection<DocDocumentDTO> _documents;
 		/// <summary>
-		/// A replacement collection gets no CollectionChanged handler, so later additions to it do
-		/// not refresh DocumentsCount.
+		/// Each new collection gets the CollectionChanged handler, so adding or removing documents
+		/// raises DocumentsCount too.
 		/// </summary>
 		public virtual ObservableCollection<DocDocumentDTO> Documents
 		{
 			get { return _documents; }
 			set
 			{
+				if (value != null && value != _documents)
+				{
+					value.CollectionChanged += (sender, args) =>
+					{
+						RaisePropertyChanged(() => DocumentsCount);
+					};
+				}
 				_documents = value;
 				RaisePropertyChanged(() => Documents);
 				RaisePropertyChanged(() => DocumentsCount);

@@ -51,6 +51,8 @@ namespace Welnevel.Ted.Common.Tests
             Assert.Contains("WarnCount", runNames);
             var geodesist = new DocAuthorisedGeodesistDTO();
             Assert.Contains("DocumentsCount", Raised(geodesist, () => geodesist.Documents.Add(new DocDocumentDTO())));
+            geodesist.Documents = new ObservableCollection<DocDocumentDTO>();
+            Assert.Contains("DocumentsCount", Raised(geodesist, () => geodesist.Documents.Add(new DocDocumentDTO())));
             var group = new ValidationGroupDTO();
             Assert.Contains("CanDelete", Raised(group, () => group.Validations.Add(new ValidationDTO())));
         }
