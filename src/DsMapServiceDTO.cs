@@ -145,6 +145,9 @@ namespace Welnevel.Ted.Common.Models
                         // Keeps only ids that exist in the description, sorted by id. For ids
                         // "3,1,9" and layers 1, 2 and 3, the list is layers 1 and 3.
                         _visibleLayers = _agsMapServiceDesc.Layers.Where(x => ids.Contains(x.Id)).OrderBy(x => x.Id).Cast<object>().ToList();
+                        // Names of the same layers, in the same order, as the VisibleLayers setter
+                        // writes them.
+                        _visibleLayersNames = string.Join(",", _visibleLayers.Cast<ServiceLayerDTO>().Select(x => x.Name).ToArray());
                     }
                 }
                 // The ids field was written directly above, so only VisibleLayers and

@@ -174,6 +174,7 @@ namespace Welnevel.Ted.Common.Tests
             service.AgsMapServiceDesc = RuleTests.Description();
 
             Assert.Equal(new long[] { 1, 3 }, service.VisibleLayers.Cast<ServiceLayerDTO>().Select(x => x.Id));
+            Assert.Equal("Parcels,Roads", service.VisibleLayersNames);
 
             service.VisibleLayers = service.AgsMapServiceDesc.Layers.Where(x => x.Id != 1).Reverse().Cast<object>().ToList();
             Assert.Equal("2,3", service.VisibleLayersIds);
