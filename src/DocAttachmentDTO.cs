@@ -61,11 +61,12 @@ namespace Welnevel.Ted.Common.Models
 			get { return _fileName; }
 			set
 			{
-				// IsImportableSource and FileNameExt derive from the name, but only
-				// IsImportableSource is re-raised here.
+				// IsImportableSource and FileNameExt derive from the name, so both are re-raised
+				// here.
 				_fileName = value;
 				RaisePropertyChanged(() => FileName);
 				RaisePropertyChanged(() => IsImportableSource);
+				RaisePropertyChanged(() => FileNameExt);
 			}
 		}
 
