@@ -217,7 +217,7 @@ namespace Welnevel.Ted.Common.Models
         /// </summary>
         public override string ValidateProperty(string propertyName, object propertyValue = null)
         {
-            if ((string)propertyName == ("Name"))
+            if (propertyName == "Name")
             {
                 if (string.IsNullOrWhiteSpace((string)propertyValue ?? _name))
                 {
