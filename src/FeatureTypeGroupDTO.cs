@@ -160,10 +160,10 @@ namespace Welnevel.Ted.Common.Models
             }
             else if (propertyName == GetPropertyName(() => FeatureTypeCategoryId))
             {
-                var itemTypeId =
+                var featureTypeCategoryId =
                     propertyValue != null ? System.Convert.ToInt64(propertyValue) : FeatureTypeCategoryId;
                 // Category id 0 is taken to mean "none chosen".
-                if (itemTypeId == 0)
+                if (featureTypeCategoryId == 0)
                 {
                     return ValidationMessages.RequiredFeatureTypeCategory;
                 }
@@ -242,9 +242,9 @@ namespace Welnevel.Ted.Common.Models
             }
             else if (propertyName == GetPropertyName(() => FeatureTypeCategoryId))
             {
-                var itemTypeId =
+                var featureTypeCategoryId =
                     propertyValue != null ? System.Convert.ToInt64(propertyValue) : FeatureTypeCategoryId;
-                if (itemTypeId == 0)
+                if (featureTypeCategoryId == 0)
                 {
                     return ValidationMessages.RequiredFeatureTypeCategory;
                 }
