@@ -32,7 +32,7 @@ namespace Welnevel.Ted.Common.Models
 
         private FeatureTypeDataDTO _data;
 
-        private bool _hasSymbolmage;
+        private bool _hasSymbolImage;
 
         private int _cadLevel;
         private int _cadColor;
@@ -140,8 +140,8 @@ namespace Welnevel.Ted.Common.Models
         /// </summary>
         public bool HasSymbolImage
         {
-            get { return _hasSymbolmage; }
-            set { _hasSymbolmage = value; RaisePropertyChanged(() => HasSymbolImage); }
+            get { return _hasSymbolImage; }
+            set { _hasSymbolImage = value; RaisePropertyChanged(() => HasSymbolImage); }
         }
 
         public int CadLevel

@@ -13,7 +13,7 @@ namespace Welnevel.Ted.Common.Models
         private string _createdFieldName;
         private string _editorFieldName;
         private string _editedFieldName;
-        private string _deletetorFieldName;
+        private string _deletorFieldName;
         private string _deletedFieldName;
         private string _lockFieldName;
         private string _featureTypeCodeFieldName;
@@ -62,15 +62,12 @@ namespace Welnevel.Ted.Common.Models
             }
         }
 
-        /// <summary>
-        /// The backing field keeps its own spelling; only the public name is used in bindings.
-        /// </summary>
         public string DeletorFieldName
         {
-            get { return _deletetorFieldName; }
+            get { return _deletorFieldName; }
             set
             {
-                _deletetorFieldName = value;
+                _deletorFieldName = value;
                 RaisePropertyChanged(() => DeletorFieldName);
             }
         }

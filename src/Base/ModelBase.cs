@@ -70,7 +70,7 @@ namespace Welnevel.Ted.Common.Models.Base
             // this does not loop.
             if (IsPropertyChangedEnabled && !e.PropertyName.Equals("IsPropertyChangedEnabled"))
             {
-                var ignorDirty = false;
+                var ignoreDirty = false;
                 // Looks up the attribute by reflection on every change; for example a change of
                 // IsSelected still raises the Can* events and the delayed event, because
                 // IsSelected lacks DirtyIgnore.
@@ -78,11 +78,11 @@ namespace Welnevel.Ted.Common.Models.Base
                 {
                     if (info.Name.Equals(e.PropertyName) && info.GetCustomAttributes(typeof (DirtyIgnoreAttribute), true).Length > 0)
                     {
-                        ignorDirty = true;
+                        ignoreDirty = true;
                     }
                 }
 
-                if (!ignorDirty)
+                if (!ignoreDirty)
                 {
                     RaisePropertyChanged(() => CanAdd);
                     RaisePropertyChanged(() => CanUpdate);
@@ -96,7 +96,7 @@ namespace Welnevel.Ted.Common.Models.Base
 
                     _delayedItemCancellationTokenSource = new CancellationTokenSource();
                     await
-                        WaitForDealyedItemChanged(e, _delayedItemCancellationTokenSource.Token);
+                        WaitForDelayedItemChanged(e, _delayedItemCancellationTokenSource.Token);
                 }
             }
         }
@@ -104,7 +104,7 @@ namespace Welnevel.Ted.Common.Models.Base
         /// <summary>
         /// Raises DelayedPropertyChanged unless the change was cancelled or nobody listens.
         /// </summary>
-        private async Task WaitForDealyedItemChanged(PropertyChangedEventArgs e, CancellationToken cancellationToken)
+        private async Task WaitForDelayedItemChanged(PropertyChangedEventArgs e, CancellationToken cancellationToken)
         {
             if (DelayedPropertyChanged == null)
             {
