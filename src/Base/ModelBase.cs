@@ -37,7 +37,7 @@ namespace Welnevel.Ted.Common.Models.Base
         private bool _isDirtyFlagEnabled;
         private bool _isDirty;
         /// <summary>
-        /// Unused in the shown code; the delayed event is raised without waiting.
+        /// Not used; the delayed event is raised without waiting.
         /// </summary>
         private const int DelayedItemInterval = 300;
         private CancellationTokenSource _delayedItemCancellationTokenSource;
